@@ -1,0 +1,80 @@
+namespace DAL.Archive
+{
+    /// <summary>
+    /// Privilege codes, as stored values; renumbering a member breaks existing grants.
+    /// </summary>
+    public enum ArchivePrivileges
+    {
+        CategoryView = 9050,
+        CategoryAdd = 9051,
+        CategoryEdit = 9052,
+        CategoryDelete = 9053,
+        CategorySave = 9054,
+        ProjectView = 9058,
+        ProjectAdd = 9059,
+        ProjectEdit = 9060,
+        ProjectDelete = 9061,
+        ProjectSave = 9062,
+        PrivaLorDocumentTypeView = 9064,
+        PrivaLorDocumentTypeAdd = 9065,
+        PrivaLorDocumentTypeEdit = 9066,
+        PrivaLorDocumentTypeDelete = 9067,
+        PrivaLorDocumentTypeSave = 9068,
+        ProjectDocumentView = 9070,
+        ProjectDocumentAdd = 9071,
+        ProjectDocumentEdit = 9072,
+        ProjectDocumentDelete = 9073,
+        ProjectDocumentSave = 9074,
+        /// <summary>
+        /// Values are not in order; 9082 lies after 9080 and 9081.
+        /// </summary>
+        DocumentModificationRequestSave = 9082,
+        RequestDocumentView = 9080,
+        RequestDocumentSave = 9081,
+        ApproveDocumentView = 9077,
+        ApproveDocumentSave = 9078,
+        ArcEmpDocumentTypeView = 9019,
+        ArcEmpDocumentTypeAdd = 9020,
+        ArcEmpDocumentTypeEdit = 9021,
+        ArcEmpDocumentTypeDelete = 9022,
+        ArcEmpDocumentTypeSave = 9023,
+        ArcEmpDocumentView = 9025,
+        ArcEmpDocumentAdd = 9026,
+        ArcEmpDocumentEdit = 9027,
+        ArcEmpDocumentDelete = 9028,
+        ArcEmpDocumentSave = 9029,
+        ArcEmpDocumentImportEmployeefile = 9030,
+        ArcShowDocumentTypeNotAvailable = 9031,
+        ArcDelegationView = 9033,
+        ArcDelegationAdd = 9034,
+        ArcDelegationEdit = 9035,
+        ArcDelegationDelete = 9036,
+        ArcDelegationSave = 9037,
+        ArcTageView = 9039,
+        ArcTageAdd = 9040,
+        ArcTageEdit = 9041,
+        ArcTageDelete = 9042,
+        ArcTageSave = 9043,
+        ArcViewEmployeeRequest=9045,
+        ArcViewUsersTermsAndCondition = 9046
+    }
+    /// <summary>
+    /// Stored as integers; Pending is 0, the default for an unset field.
+    /// </summary>
+    public enum RequestDocomentStatus
+    {
+        Pending = 0,
+        Approved = 1,
+        Refused = 2,
+    }
+
+    /// <summary>
+    /// Type of entity a privilege group refers to; see RemoveByEntityCode, which takes it as a
+    /// byte.
+    /// </summary>
+    public enum PrivilegeRelated
+    {
+        Project = 1,
+        DecomentType = 2,
+    }
+}
