@@ -77,4 +77,45 @@ namespace DAL.Archive
         Project = 1,
         DecomentType = 2,
     }
+
+    /// <summary>
+    /// Privilege codes named by the controllers' attributes; each takes the ArchivePrivileges
+    /// code that means the same.
+    /// </summary>
+    public static class Permissions
+    {
+        public const int ArcCategoryAdd = (int)ArchivePrivileges.CategoryAdd;
+        public const int ArcCategoryChiled = (int)ArchivePrivileges.CategoryEdit;
+        public const int ArcCategoryDelete = (int)ArchivePrivileges.CategoryDelete;
+        public const int ArcProjectShow = (int)ArchivePrivileges.ProjectView;
+        public const int ArcProjectAdd = (int)ArchivePrivileges.ProjectAdd;
+        public const int ArcProjectChiled = (int)ArchivePrivileges.ProjectEdit;
+        public const int ArcProjectDelete = (int)ArchivePrivileges.ProjectDelete;
+        public const int ArcProjectPrivegeSetting = (int)ArchivePrivileges.ProjectSave;
+        public const int PrivaLorDocumentTypeList = (int)ArchivePrivileges.PrivaLorDocumentTypeView;
+        public const int PrivaLorDocumentTypeAdd = (int)ArchivePrivileges.PrivaLorDocumentTypeAdd;
+        public const int PrivaLorDocumentTypeChiled = (int)ArchivePrivileges.PrivaLorDocumentTypeEdit;
+        public const int PrivaLorDocumentTypeDelete = (int)ArchivePrivileges.PrivaLorDocumentTypeDelete;
+        public const int PrivaLorDocumentTypeSettingAuthority = (int)ArchivePrivileges.PrivaLorDocumentTypeSave;
+    }
+
+    public enum ArcPrivilegeDataEntry
+    {
+        ProjectDocumentShow = ArchivePrivileges.ProjectDocumentView,
+        ProjectDocumentAdd = ArchivePrivileges.ProjectDocumentAdd,
+        ProjectDocumentDelete = ArchivePrivileges.ProjectDocumentDelete,
+        ProjectDocumentAdmin = ArchivePrivileges.ProjectDocumentSave,
+        ProjectDocumentReport = ArchivePrivileges.ArcEmpDocumentView,
+        ProjectRequestDocumentShow = ArchivePrivileges.RequestDocumentView,
+        ProjectRequestDocumentAdminisrator = ArchivePrivileges.RequestDocumentSave,
+    }
+
+    /// <summary>
+    /// PrivilegeRelated as the byte that privilege groups store.
+    /// </summary>
+    public static class PrivilegeRelatedCodeType
+    {
+        public const byte Project = (byte)PrivilegeRelated.Project;
+        public const byte DocumentType = (byte)PrivilegeRelated.DecomentType;
+    }
 }

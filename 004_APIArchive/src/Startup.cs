@@ -21,6 +21,7 @@ using DALTATO.Integration;
 using System;
 using System.Globalization;
 using System.Linq;
+using SqlServerStandIn;
 
 namespace API.Archive
 {
@@ -47,7 +48,7 @@ namespace API.Archive
                         fv.RunDefaultMvcValidationAfterFluentValidationExecutes = false;
                         fv.ImplicitlyValidateChildProperties = true;
                     });
-            services.AddDbContext<ArchiveContext>(options => options.UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, Database)), ServiceLifetime.Transient, ServiceLifetime.Scoped);
+            services.AddDbContext<ArchiveContext>(options => options.UseSqlServerOrStandIn(ConnectionStringData.GetConnectionString(null, ServerName, Database)), ServiceLifetime.Transient, ServiceLifetime.Scoped);
             services.AddAuthentication(auth =>
             {
                 auth.DefaultAuthenticateScheme = "Bearer";

@@ -5,8 +5,8 @@ using Models.Archive;
 using Models.Archive.Resource;
 using SharedKernel.BLL;
 using SharedKernel.Global.Entities;
-using SST.Exceptions;
-using SST.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,7 +64,7 @@ namespace BLL.Archive.AppServices
             return _mapper.Map<List<ArcEmpDocumentDto>>(document);
         }
 
-        public SST.ExtensionMethods.Paging.PagingResult<ArcEmpDocumentGridDto> GetAllEmpDocument(ArcEmpDocumentSearch search)
+        public DALTATO.ExtensionMethods.Paging.PagingResult<ArcEmpDocumentGridDto> GetAllEmpDocument(ArcEmpDocumentSearch search)
         {
             var search2 = _mapper.Map<DAL.Archive.Models.EmpDocumentSearchModel>(search);
             // The projection runs before paging, and the name language follows the request header

@@ -5,7 +5,7 @@ using Models.Archive;
 using Models.Archive.Resource;
 using SharedKernel.Archive;
 using SharedKernel.Global.Entities;
-using SST.Exceptions;
+using DALTATO.Exceptions;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -26,7 +26,7 @@ namespace BLL.Archive.AppServices
             _mapper = mapper;
         }
 
-        public async Task<SST.ExtensionMethods.Paging.PagingResult<ArcEmpRequestDto>> GetAllEmpRequest(ArcEmpRequestSearch search)
+        public async Task<DALTATO.ExtensionMethods.Paging.PagingResult<ArcEmpRequestDto>> GetAllEmpRequest(ArcEmpRequestSearch search)
         {
             var search2 = _mapper.Map<DAL.Archive.Models.EmpRequestSearchModel>(search);
             var entity = await _unitOfWork.ArcEmpDocumentRepo.GetPaginatedArchiveRequestsAsync(search2);
@@ -38,7 +38,7 @@ namespace BLL.Archive.AppServices
                 throw new NotExistException(ArchiveCommonRes.ArcEmpDocumentNotExist);
             }
 
-            var result = _mapper.Map<SST.ExtensionMethods.Paging.PagingResult<ArcEmpRequestDto>>(entity);
+            var result = _mapper.Map<DALTATO.ExtensionMethods.Paging.PagingResult<ArcEmpRequestDto>>(entity);
             return result;
         }
 

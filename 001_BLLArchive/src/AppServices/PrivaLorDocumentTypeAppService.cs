@@ -5,9 +5,9 @@ using DAL.Archive.Entities;
 using DAL.Archive.Models;
 using Models.Archive;
 using Models.Archive.Resource;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 using System.Collections.Generic;
 using System.Linq;
 

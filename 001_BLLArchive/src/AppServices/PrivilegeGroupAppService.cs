@@ -7,7 +7,6 @@ namespace BLL.Archive.AppServices
     using DAL.Archive;
     using DAL.Archive.Entities;
     using Models.Archive;
-    using Models.Archive.Dto;
     using Models.Archive.Resource;
     using SharedKernel.Archive;
     using SharedKernel.Global.Entities;

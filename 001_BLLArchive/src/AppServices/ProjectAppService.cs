@@ -8,7 +8,6 @@ namespace BLL.Archive.AppServices
     using DAL.Archive.Entities;
     using DAL.Archive.Models;
     using Models.Archive;
-    using Models.Archive.Dto;
     using Models.Archive.Resource;
     using SharedKernel.Archive;
     using DALTATO.ExtensionMethods;

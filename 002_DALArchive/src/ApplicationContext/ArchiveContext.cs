@@ -3,6 +3,7 @@ using DAL.Archive.Entities;
 using Dapper;
 using DAL.Archive.DbConfiguration;
 using System.Reflection;
+using SqlServerStandIn;
 
 namespace DAL.Archive.ApplicationContext
 {
@@ -30,7 +31,7 @@ namespace DAL.Archive.ApplicationContext
             {
                 Setting = new AppConfiguration();
                 OpsBuilder = new DbContextOptionsBuilder<ArchiveContext>();
-                OpsBuilder.UseSqlServer(Setting.sqlConnectionString);
+                OpsBuilder.UseSqlServerOrStandIn(Setting.sqlConnectionString);
                 DbOptions = OpsBuilder.Options;
             }
             public DbContextOptionsBuilder<ArchiveContext> OpsBuilder { get; set; }
@@ -63,7 +64,7 @@ namespace DAL.Archive.ApplicationContext
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             base.OnConfiguring(optionsBuilder);
-            optionsBuilder.UseSqlServer(ConnectionManager.BranchConnectionString);
+            optionsBuilder.UseSqlServerOrStandIn(ConnectionManager.BranchConnectionString);
         }
 
         /// <summary>

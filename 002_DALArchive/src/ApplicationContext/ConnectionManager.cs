@@ -2,7 +2,7 @@ using DAL.Archive.Models;
 using Dapper;
 using Microsoft.Extensions.Configuration;
 using System.Linq;
-using SST.Dapper;
+using DALTATO.Dapper;
 using SharedKernel.Archive.ArchiveEntities;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global;

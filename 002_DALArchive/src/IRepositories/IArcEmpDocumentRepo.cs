@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using DAL.Archive.Entities;
 using DAL.Archive.Models;
-using SST.ArchitectureBase.IRepositories;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ArchitectureBase.IRepositories;
+using DALTATO.ExtensionMethods.Paging;
 using System.Runtime.Serialization.Json;
 using System.Threading.Tasks;
 

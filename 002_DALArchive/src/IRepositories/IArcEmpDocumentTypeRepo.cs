@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.Archive.IRepositories
 {

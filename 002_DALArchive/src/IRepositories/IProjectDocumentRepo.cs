@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using DAL.Archive.Entities;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.Archive.IRepositories
 {

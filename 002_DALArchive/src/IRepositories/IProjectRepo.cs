@@ -1,4 +1,4 @@
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 using System;
 using System.Linq;
 

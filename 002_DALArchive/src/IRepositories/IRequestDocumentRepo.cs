@@ -1,6 +1,6 @@
 using DAL.Archive.Entities;
 using DAL.Archive.Models;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Linq;
 

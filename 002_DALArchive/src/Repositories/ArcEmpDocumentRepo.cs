@@ -185,7 +185,7 @@ namespace DAL.Archive.Repositories
         /// </summary>
         public async Task<PagingResult<ArchiveRequest>> GetPaginatedArchiveRequestsAsync(EmpRequestSearchModel search)
         {
-            using (var connection = new SqlConnection(_context.Database.GetConnectionString()))
+            using (var connection = _context.Database.GetDbConnection())
             {
                 await connection.OpenAsync();
                 var p = new DynamicParameters();

@@ -5,8 +5,7 @@ using SharedKernel.Global.Dto;
 using Dapper;
 using Microsoft.Data.SqlClient;
 using System.Data.SqlClient;
-using SharedKernel.Archive.Dto;
-using SST.ExtensionMethods;
+using DALTATO.ExtensionMethods;
 using Microsoft.EntityFrameworkCore;
 using DAL.Archive.Models;
 

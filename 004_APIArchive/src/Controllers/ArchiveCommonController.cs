@@ -1,8 +1,8 @@
 using BLL.Archive._IAppServices;
 using Microsoft.AspNetCore.Mvc;
-using SST.Integration;
+using DALTATO.Integration;
 using Models.Archive;
-using SST.ApiCoreBase;
+using DALTATO.ApiCoreBase;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
 
@@ -12,7 +12,7 @@ namespace API.Archive.Controllers
     /// Serves read-only reference lists; every action runs its service call inside try/catch so any
     /// exception becomes the base class's problem response instead of escaping the pipeline.
     /// </summary>
-    public class ArchiveCommonController : SSTControllerBaseController
+    public class ArchiveCommonController : DALTATOControllerBaseController
     {
         private readonly IArchiveCommonAppService _appService;
 
