@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 
 namespace Logging
@@ -77,7 +78,8 @@ namespace Logging
         }
 
         private static string Values(PropertyValues values)
-            => JsonSerializer.Serialize(values.Properties.ToDictionary(p => p.Name, p => values[p]));
+            => JsonSerializer.Serialize(values.Properties.ToDictionary(p => p.Name, p => values[p]),
+                new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
 
         public void Log(List<AuditDataModel> logEntries)
         {

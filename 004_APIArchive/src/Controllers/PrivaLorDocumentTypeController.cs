@@ -199,7 +199,7 @@ namespace API.Archive.Controllers
                 // The related kind is forced to DocumentType whatever the client sent, so this
                 // endpoint can only create or change document type groups.
                 value.PrivilegeRelatedCode = PrivilegeRelatedCodeType.DocumentType;
-                _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appServicePrivilegeGroup.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // A null PrivilegeGroupCode means a new group, which gets add audit fields. Any
                 // value is treated as an existing group to edit, with modify audit fields.
                 if (value.PrivilegeGroupCode is null)
@@ -229,7 +229,7 @@ namespace API.Archive.Controllers
         {
             try
             {
-                _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appServicePrivilegeGroup.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // Removal is by group id alone; the DocumentType kind is not passed here.
                 _appServicePrivilegeGroup.RemovePrivilegeGroup(id);
 

@@ -196,7 +196,7 @@ namespace API.Archive.Controllers
                 // The related kind is forced to Project so a client cannot save a document type
                 // group through this endpoint.
                 value.PrivilegeRelatedCode = PrivilegeRelatedCodeType.Project;
-                _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appServicePrivilegeGroup.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // A null PrivilegeGroupCode creates a new group with add audit fields. Any other
                 // value edits that group with modify audit fields.
                 if (value.PrivilegeGroupCode is null)
@@ -226,7 +226,7 @@ namespace API.Archive.Controllers
         {
             try
             {
-                _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+                _appServicePrivilegeGroup.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // Removal is by group id only; the Project kind is not passed to the service.
                 _appServicePrivilegeGroup.RemovePrivilegeGroup(id);
 
