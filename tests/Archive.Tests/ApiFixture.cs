@@ -79,6 +79,7 @@ namespace Archive.Tests
             {
                 var row = new object[reader.FieldCount];
                 reader.GetValues(row);
+                for (var i = 0; i < row.Length; i++) row[i] = row[i] is DBNull ? null : row[i];
                 rows.Add(row);
             }
             return rows;
