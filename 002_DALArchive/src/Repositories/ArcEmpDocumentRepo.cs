@@ -180,8 +180,8 @@ namespace DAL.Archive.Repositories
         }
 
         /// <summary>
-        /// Runs the paging stored procedure on a separate connection built from the context's
-        /// connection string, outside EF tracking and transactions.
+        /// Runs the paging stored procedure through Dapper on the context's own connection,
+        /// outside EF tracking.
         /// </summary>
         public async Task<PagingResult<ArchiveRequest>> GetPaginatedArchiveRequestsAsync(EmpRequestSearchModel search)
         {
