@@ -89,6 +89,7 @@ namespace Archive.Tests
             (await _api.Post("Project/SaveProjectPrivilegeGroup", new { EntityCode = project, SecurityGroupCode = 2, PrivilegeGroupUserDetails = new[] { 2, 3 } })).Ok();
             (await _api.Post("PrivaLorDocumentType/SaveDocumentTypePrivilegeGroup", new { EntityCode = project, SecurityGroupCode = 2 })).Ok();
 
+            Assert.NotEqual(0L, _api.Rows("ArchiveLog", "SELECT COUNT(*) FROM AuditData WHERE TableName = 'PrivilegeGroupUserDetails' AND NewValues LIKE '%\"UserCode\":3%'")[0][0]);
             var groups = (await _api.Get($"Project/GetProjectPrivilegeGroup?entityCode={project}")).Ok();
             Assert.Equal(new[] { true, false }, groups.Items.Select(i => (bool)i["allUser"]));
             var named = (int)groups.Items[1]["privilegeGroupCode"];
