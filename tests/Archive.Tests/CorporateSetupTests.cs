@@ -32,6 +32,9 @@ namespace Archive.Tests
             var cairo = await AddCategory("Nile", 1, 1);
             var riyadh = await AddCategory("Desert", 2, 3);
             await AddCategory("Closed", 2, 3, isActive: false);
+            var unnamed = await _api.Post("Category", new { SerialNo = "1", Name = "", Arabic_Name = "ع", IsActive = true, CountryCode = 1, CityCode = 1 });
+            Assert.Equal(HttpStatusCode.BadRequest, unnamed.Status);
+            Assert.Equal("The name is required.", (string)unnamed["errors"]["Name"][0]);
             (await _api.Put("Category", new { CategoryCode = cairo, SerialNo = "1", Name = "Delta", Arabic_Name = "الدلتا", IsActive = true, CountryCode = 1, CityCode = 2 })).Ok();
 
             Assert.Equal("Delta", (string)(await _api.Get($"Category/{cairo}")).Ok()["name"]);
