@@ -29,6 +29,8 @@ namespace Logging
         public string OldValues { get; set; }
         public string NewValues { get; set; }
         public DateTime ActionDate { get; set; }
+        // An added row's keys are known only once it is saved, so its new values are read in Log.
+        internal EntityEntry AddedEntry;
     }
 
     public class AuditingDataRepository
@@ -74,6 +76,7 @@ namespace Logging
                 OldValues = entry.State == EntityState.Added ? null : Values(entry.OriginalValues),
                 NewValues = entry.State == EntityState.Deleted ? null : Values(entry.CurrentValues),
                 ActionDate = DateTime.Now,
+                AddedEntry = entry.State == EntityState.Added ? entry : null,
             }).ToList();
         }
 
@@ -84,6 +87,8 @@ namespace Logging
         public void Log(List<AuditDataModel> logEntries)
         {
             if (logEntries == null || logEntries.Count == 0) return;
+            foreach (var entry in logEntries.Where(e => e.AddedEntry != null))
+                entry.NewValues = Values(entry.AddedEntry.CurrentValues);
             using var connection = StandInConnection.Create(_connectionString);
             connection.Execute(@"INSERT INTO AuditData (UserCode, UserDescription, UserDescriptionAr, MenuCode, MenuDescription,
                 MenuDescriptionAr, IPAddress, UserNameWin, TableName, Action, OldValues, NewValues, ActionDate)

@@ -89,17 +89,18 @@ namespace Archive.Tests
         {
             var project = await AddProject("Bridge", await AddCategory("River", 1, 1));
             (await _api.Post("Project/SaveProjectPrivilegeGroup", new { EntityCode = project, SecurityGroupCode = 1 })).Ok();
-            (await _api.Post("Project/SaveProjectPrivilegeGroup", new { EntityCode = project, SecurityGroupCode = 2, PrivilegeGroupUserDetails = new[] { 2, 3 } })).Ok();
+            (await _api.Post("Project/SaveProjectPrivilegeGroup", new { EntityCode = project, SecurityGroupCode = 2 })).Ok();
             (await _api.Post("PrivaLorDocumentType/SaveDocumentTypePrivilegeGroup", new { EntityCode = project, SecurityGroupCode = 2 })).Ok();
+            Assert.Contains("Bridge", (await _api.Get("ProjectDocument/GetProjectListByPrivileg", 2)).Ok().Names());
 
-            Assert.NotEqual(0L, _api.Rows("ArchiveLog", "SELECT COUNT(*) FROM AuditData WHERE TableName = 'PrivilegeGroupUserDetails' AND NewValues LIKE '%\"UserCode\":3%'")[0][0]);
             var groups = (await _api.Get($"Project/GetProjectPrivilegeGroup?entityCode={project}")).Ok();
-            Assert.Equal(new[] { true, false }, groups.Items.Select(i => (bool)i["allUser"]));
-            var named = (int)groups.Items[1]["privilegeGroupCode"];
-            Assert.Equal(new[] { 2, 3 }, (await _api.Get($"ArchiveCommon/GetPrivilegeGroupUserDetail?privilegeGroupCode={named}")).Ok().Items.Select(i => (int)i));
-
-            (await _api.Post("Project/SaveProjectPrivilegeGroup", new { PrivilegeGroupCode = named, EntityCode = project, SecurityGroupCode = 2, PrivilegeGroupUserDetails = new[] { 3 } })).Ok();
-            Assert.Equal(new[] { 3 }, (await _api.Get($"ArchiveCommon/GetPrivilegeGroupUserDetail?privilegeGroupCode={named}")).Ok().Items.Select(i => (int)i));
+            Assert.Equal(new[] { true, true }, groups.Items.Select(i => (bool)i["allUser"]));
+            var narrowed = (int)groups.Items[1]["privilegeGroupCode"];
+            (await _api.Post("Project/SaveProjectPrivilegeGroup", new { PrivilegeGroupCode = narrowed, EntityCode = project, SecurityGroupCode = 2, PrivilegeGroupUserDetails = new[] { 3 } })).Ok();
+            Assert.Equal(new[] { 3 }, (await _api.Get($"ArchiveCommon/GetPrivilegeGroupUserDetail?privilegeGroupCode={narrowed}")).Ok().Items.Select(i => (int)i));
+            Assert.Contains("Bridge", (await _api.Get("ProjectDocument/GetProjectListByPrivileg", 3)).Ok().Names());
+            Assert.DoesNotContain("Bridge", (await _api.Get("ProjectDocument/GetProjectListByPrivileg", 2)).Ok().Names());
+            Assert.NotEqual(0L, _api.Rows("ArchiveLog", "SELECT COUNT(*) FROM AuditData WHERE TableName = 'PrivilegeGroupUserDetails' AND NewValues LIKE '%\"UserCode\":3%'")[0][0]);
 
             var documentTypeGroup = (int)(await _api.Get($"PrivaLorDocumentType/GetDocumentTypePrivilegeGroup?entityCode={project}")).Ok().Items.Single()["privilegeGroupCode"];
             (await _api.Delete($"PrivaLorDocumentType/RemoveDocumentTypePrivilegeGroup?id={documentTypeGroup}")).Ok();

@@ -66,6 +66,7 @@ namespace Archive.Tests
             Assert.NotEmpty(rows);
             Assert.Equal(new object[] { 1L, "Administrator", "Corporate archive", "Categories", "Added" }, rows[0].Take(5));
             Assert.Contains("\"Arabic_Name\":\"مدقق\"", (string)rows[0][5]);
+            Assert.Contains($"\"CategoryCode\":{_api.Scalar("SELECT CategoryCode FROM Categories WHERE Name = 'Audited'")},", (string)rows[0][5]);
         }
     }
 }

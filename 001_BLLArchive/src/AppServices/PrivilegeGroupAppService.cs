@@ -131,11 +131,8 @@ namespace BLL.Archive.AppServices
             entity.Audit.ModificationDate = dto.Audit.ModificationDate;
 
 
-            // AllUser is only ever switched on here, never back off when users are given.
-            if (dto.PrivilegeGroupUserDetails == null || dto.PrivilegeGroupUserDetails.Count == 0)
-            {
-                entity.AllUser = true;
-            }
+            // As on add, AllUser is on only when no users are given.
+            entity.AllUser = dto.PrivilegeGroupUserDetails == null || dto.PrivilegeGroupUserDetails.Count == 0;
 
 
             _unitOfWork.PrivilegeGroupRepo.Edit(entity, privilegeGroupUserDetails);
