@@ -103,6 +103,7 @@ namespace DAL.Archive
     {
         ProjectDocumentShow = ArchivePrivileges.ProjectDocumentView,
         ProjectDocumentAdd = ArchivePrivileges.ProjectDocumentAdd,
+        ProjectDocumentEdit = ArchivePrivileges.ProjectDocumentEdit,
         ProjectDocumentDelete = ArchivePrivileges.ProjectDocumentDelete,
         ProjectDocumentAdmin = ArchivePrivileges.ProjectDocumentSave,
         ProjectDocumentReport = ArchivePrivileges.ArcEmpDocumentView,

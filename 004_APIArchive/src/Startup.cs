@@ -162,7 +162,7 @@ namespace API.Archive
                 AppConfiguration.ErpPhysicalPath = Configuration.GetValue<string>("ConnectionData:ErpPhysicalPath");
 
                 string dbClientServer = Configuration.GetValue<string>("ConnectionData:dbClientServer");
-                ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : dbServer;
+                ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : ConnectionManager.dbServer;
                 ConnectionManager.SetAppConnectionString();
                 ConnectionManager.SetPayrollConnectionString();
 

@@ -103,6 +103,10 @@ namespace Archive.Tests
             Assert.NotEqual(0L, _api.Rows("ArchiveLog", "SELECT COUNT(*) FROM AuditData WHERE TableName = 'PrivilegeGroupUserDetails' AND NewValues LIKE '%\"UserCode\":3%'")[0][0]);
 
             var documentTypeGroup = (int)(await _api.Get($"PrivaLorDocumentType/GetDocumentTypePrivilegeGroup?entityCode={project}")).Ok().Items.Single()["privilegeGroupCode"];
+            (await _api.Post("PrivaLorDocumentType/SaveDocumentTypePrivilegeGroup", new { PrivilegeGroupCode = documentTypeGroup, EntityCode = project, SecurityGroupCode = 1 })).Ok();
+            Assert.Equal(1, (int)(await _api.Get($"PrivaLorDocumentType/GetDocumentTypePrivilegeGroup?entityCode={project}")).Ok().Items.Single()["securityGroupCode"]);
+            var missing = await _api.Post("Project/SaveProjectPrivilegeGroup", new { PrivilegeGroupCode = 9999, EntityCode = 9999, SecurityGroupCode = 2 });
+            Assert.Equal((HttpStatusCode.BadRequest, "The data does not exist."), (missing.Status, missing.Text));
             (await _api.Delete($"PrivaLorDocumentType/RemoveDocumentTypePrivilegeGroup?id={documentTypeGroup}")).Ok();
             Assert.Empty((await _api.Get($"PrivaLorDocumentType/GetDocumentTypePrivilegeGroup?entityCode={project}")).Ok().Items);
             Assert.Equal(2, (await _api.Get($"Project/GetProjectPrivilegeGroup?entityCode={project}")).Ok().Items.Count);

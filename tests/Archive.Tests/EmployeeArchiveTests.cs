@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Net.Http.Json;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -80,10 +82,20 @@ namespace Archive.Tests
 
             (await _api.Put($"ArcEmpDocument/{first}", new { DocumentTypeCode = type, EmployeeCode = 2, ClientCode = 1, BranchId = 1, FileDescription = "Page 1 renewed", Content = Bytes("page one renewed") })).Ok();
             Assert.Equal(new[] { "page one renewed", "page three", "page two" }, _api.Files("ArchiveEmployee/0000002"));
+            var failed = await _api.Put($"ArcEmpDocument/{first}", new { DocumentTypeCode = 999, EmployeeCode = 2, ClientCode = 1, BranchId = 1, FileDescription = "Page 1 lost", Content = Bytes("page one lost") });
+            Assert.Equal(HttpStatusCode.InternalServerError, failed.Status);
+            Assert.Equal(new[] { "page one renewed", "page three", "page two" }, _api.Files("ArchiveEmployee/0000002"));
             Assert.Equal(".pdf", (string)(await _api.Get($"ArcEmpDocument/GetById?id={first}&clientCode=1&branchId=1")).Ok()["fileExtension"]);
 
             (await _api.Delete($"ArcEmpDocument?id={first}&clientCode=1&branchId=1")).Ok();
             Assert.Equal(0L, _api.Scalar($"SELECT COUNT(*) FROM ArcEmp_Documents WHERE DocumentCode = {first}"));
+
+            // Without a MenuCode nothing is audited, and the list is stored all the same.
+            var unaudited = new HttpRequestMessage(HttpMethod.Post, "api/ArcEmpDocument/PostList") { Content = JsonContent.Create(new[] { new { DocumentTypeCode = type, EmployeeCode = 2, ClientCode = 1, BranchId = 1, FileDescription = "Page 4", FileExtension = ".pdf", Content = Bytes("page four") } }) };
+            unaudited.Headers.Add("Authorization", "Bearer " + _api.Token(1, ApiFixture.AllPrivileges));
+            unaudited.Headers.Add("BranchId", "1");
+            Assert.Equal(HttpStatusCode.OK, (await _api.CreateClient().SendAsync(unaudited)).StatusCode);
+            Assert.Contains("page four", _api.Files("ArchiveEmployee/0000002"));
         }
 
         [Fact]

@@ -77,11 +77,14 @@ namespace Archive.Tests
             Assert.Equal(new[] { "plan", "section" }, _api.Files(Folder(document)));
             Assert.Equal(2, (await _api.Get($"ProjectDocument/{document}")).Ok()["projectDocumentFiles"].AsArray().Count);
 
-            (await _api.Put("ProjectDocument", new
+            var edit = new
             {
                 ProjectDocumentCode = document, SerialNo = "1", Description = "Tower plans v2", CountryCode = 1, CityCode = 2, CategoryCode = s.Category, ProjectCode = s.Project, DocumentTypeCode = s.Drawings,
                 ProjectDocumentFiles = new[] { new { ProjectDocumentCode = document, FileName = "plan.dwg", FileDescription = "Plan", Content = (byte[])null }, new { ProjectDocumentCode = document, FileName = "up.dwg", FileDescription = "Elevation", Content = Encoding.UTF8.GetBytes("elevation") } }
-            }, Keeper)).Ok();
+            };
+            var byAnother = await _api.Put("ProjectDocument", edit, Requester);
+            Assert.Equal((HttpStatusCode.BadRequest, "The data does not exist."), (byAnother.Status, byAnother.Text));
+            (await _api.Put("ProjectDocument", edit, Keeper)).Ok();
 
             var detail = (await _api.Get($"ProjectDocument/GetDetail?id={document}", culture: "ar")).Ok();
             Assert.Equal(("Tower plans v2", "الإسكندرية", "Tower ع"), ((string)detail["description"], (string)detail["cityName"], (string)detail["projectName"]));

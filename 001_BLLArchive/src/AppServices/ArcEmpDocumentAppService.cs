@@ -142,7 +142,7 @@ namespace BLL.Archive.AppServices
             var appPath = ApplicationContext.AppConfiguration.BranchFolder ?? "";
 
             // Files are written before the database commit. If the commit fails, the block below
-            // deletes the file named in model.FileName.
+            // deletes the files written here.
             if (_isAzure)
             {
                 await azureManagement.CreateFolder(model.EmployeeCode.ToString(employeeCodeFormat) ?? "");
@@ -187,6 +187,7 @@ namespace BLL.Archive.AppServices
                 }
             }
 
+            ArcEmpDocumentDto oldDoc = null;
             // A create adds one row per attachment, each sharing the document type and employee of
             // the mapped entity.
             if (id == 0)
@@ -212,23 +213,16 @@ namespace BLL.Archive.AppServices
                 {
                     // The stored row is read again to find the old file name. If the row is gone,
                     // that call throws before anything is edited.
-                    var doc = await GetById(id, model.ClientCode, model.BranchId);
-                    if (_isAzure)
-                    {
-                        await azureManagement.DeleteFile(doc.EmployeeCode.ToString(employeeCodeFormat), doc.FileName);
-                    }
-                    else
-                    {
-                        localManagement.DeleteFile(appPath, doc.EmployeeCode.ToString(employeeCodeFormat), doc.FileName);
-                    }
+                    oldDoc = await GetById(id, model.ClientCode, model.BranchId);
                 }
                 _unitOfWork.ArcEmpDocumentRepo.Edit(entity);
             }
 
-            // Copy the key and file name back to the caller. The rollback below also uses these
-            // values.
+            // Copy the key and file name back to the caller. The rollback below deletes the files
+            // written above: the attachments on a create, the new content on an edit.
             model.DocumentCode = entity.DocumentCode;
             model.FileName = entity.FileName;
+            var writtenFiles = id == 0 ? model.Attachments.Select(a => a.FileName).ToList() : model.Content != null ? new List<string> { entity.FileName } : new List<string>();
 
             try
             {
@@ -237,13 +231,16 @@ namespace BLL.Archive.AppServices
                 // removed.
                 if (result <= 0)
                 {
-                    if (_isAzure)
+                    foreach (var fileName in writtenFiles)
                     {
-                        await azureManagement.DeleteFile(model.EmployeeCode.ToString(employeeCodeFormat), model.FileName);
-                    }
-                    else
-                    {
-                        localManagement.DeleteFile(appPath, model.EmployeeCode.ToString(employeeCodeFormat), model.FileName);
+                        if (_isAzure)
+                        {
+                            await azureManagement.DeleteFile(model.EmployeeCode.ToString(employeeCodeFormat), fileName);
+                        }
+                        else
+                        {
+                            localManagement.DeleteFile(appPath, model.EmployeeCode.ToString(employeeCodeFormat), fileName);
+                        }
                     }
                     
                 }
@@ -254,16 +251,32 @@ namespace BLL.Archive.AppServices
                 // then the exception is rethrown.
                 if (result <= 0)
                 {
-                    if (_isAzure)
+                    foreach (var fileName in writtenFiles)
                     {
-                        await azureManagement.DeleteFile(model.EmployeeCode.ToString(employeeCodeFormat), model.FileName);
-                    }
-                    else
-                    {
-                        localManagement.DeleteFile(appPath, model.EmployeeCode.ToString(employeeCodeFormat), model.FileName);
+                        if (_isAzure)
+                        {
+                            await azureManagement.DeleteFile(model.EmployeeCode.ToString(employeeCodeFormat), fileName);
+                        }
+                        else
+                        {
+                            localManagement.DeleteFile(appPath, model.EmployeeCode.ToString(employeeCodeFormat), fileName);
+                        }
                     }
                 }
                 throw;
+            }
+
+            // The old file goes only once the row points at its replacement.
+            if (result > 0 && oldDoc != null)
+            {
+                if (_isAzure)
+                {
+                    await azureManagement.DeleteFile(oldDoc.EmployeeCode.ToString(employeeCodeFormat), oldDoc.FileName);
+                }
+                else
+                {
+                    localManagement.DeleteFile(appPath, oldDoc.EmployeeCode.ToString(employeeCodeFormat), oldDoc.FileName);
+                }
             }
 
             return result;
@@ -299,9 +312,9 @@ namespace BLL.Archive.AppServices
                 _unitOfWork.ArcEmpDocumentRepo.Add(entity);
                 auditDataLst = _unitOfWork.CommitTransaction();
 
-                // The scope is completed only when the commit returned audit entries. Otherwise it
+                // The scope is completed once every row has its key, audited or not. Otherwise it
                 // is disposed and the transaction rolls back.
-                if (auditDataLst.Count > 0)
+                if (entity.All(p => p.DocumentCode > 0))
                 {
 
                     if (_isAzure)
@@ -329,8 +342,8 @@ namespace BLL.Archive.AppServices
                 }
             }
 
-            // Audit entries are logged after the scope ends. When nothing was committed, the list
-            // is empty.
+            // Audit entries are logged after the scope ends. When auditing is off, the list is
+            // empty.
             _unitOfWork.LogSaveChangesData(auditDataLst);
         }
 

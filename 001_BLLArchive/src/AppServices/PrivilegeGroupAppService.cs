@@ -124,9 +124,14 @@ namespace BLL.Archive.AppServices
             CheckValidation(dto);
 
             var entity = _unitOfWork.PrivilegeGroupRepo.GetById(dto.PrivilegeGroupCode.GetValueOrDefault());
+            if (entity == null)
+            {
+                throw new CustomException(ArchiveCommonRes.NotExistdata);
+            }
 
-            // Only the audit modifier fields and AllUser are set here; other fields are left to
-            // the repository edit.
+            // The security group, the audit modifier fields and AllUser are set here; other fields
+            // are left to the repository edit.
+            entity.SecurityGroupCode = dto.SecurityGroupCode;
             entity.Audit.ModifiedBy = dto.Audit.ModifiedBy;
             entity.Audit.ModificationDate = dto.Audit.ModificationDate;
 

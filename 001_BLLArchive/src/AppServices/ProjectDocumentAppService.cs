@@ -128,7 +128,8 @@ namespace BLL.Archive.AppServices
             CheckValidation(model);
             SetFileGuid(model);
             var project = _unitOfWork.ProjectDocumentRepo.GetById(model.ProjectDocumentCode.GetValueOrDefault());
-            if (project == null) throw new CustomException(ArchiveCommonRes.NotExistdata);
+            // Only its creator edits a document, as the grid's CanEdit shows.
+            if (project == null || project.Audit.CreatedBy != actionBy) throw new CustomException(ArchiveCommonRes.NotExistdata);
             model.ProjectDocumentFiles?.Where(p => p.Content == null).ToList().ForEach(p =>
             {
                 p.FileName = project.ProjectDocumentFiles.Where(x => x.FileDescription == p.FileDescription).Select(x => x.FileName).FirstOrDefault();
@@ -237,6 +238,7 @@ namespace BLL.Archive.AppServices
         public ProjectDocumentDetailDto GetDetail(int id)
         {
             var model = _unitOfWork.ProjectDocumentRepo.GetByIdWithRelation(id);
+            if (model == null) throw new CustomException(ArchiveCommonRes.NotExistdata);
 
             return new ProjectDocumentDetailDto
             {

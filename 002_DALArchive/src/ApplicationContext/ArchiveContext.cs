@@ -84,14 +84,15 @@ namespace DAL.Archive.ApplicationContext
         }
         /// <summary>
         /// Runs raw SQL text and returns the first column of the first row, or null when there are
-        /// no rows; the connection is left open.
+        /// no rows; the command is disposed and the connection closed again.
         /// </summary>
         public object GetSqlQueryScalar(string query)
         {
-            var dtb = Database.GetDbConnection().CreateCommand();
+            using var dtb = Database.GetDbConnection().CreateCommand();
             dtb.CommandText = query;
             Database.OpenConnection();
-            return dtb.ExecuteScalar();
+            try { return dtb.ExecuteScalar(); }
+            finally { Database.CloseConnection(); }
         }
     }
 }

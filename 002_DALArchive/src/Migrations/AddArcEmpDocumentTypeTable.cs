@@ -37,17 +37,13 @@ namespace DAL.Archive.Migrations
                 });
         }
         /// <summary>
-        /// Down drops ArcEmp_DocumentTypes, SecurityUser and SystemMenu. Reverting this step leaves
-        /// none of the three tables in the database.
+        /// Down drops ArcEmp_DocumentTypes, the one table Up creates. SecurityUser and SystemMenu
+        /// are in the model but not created here, so they stay.
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
             _ = migrationBuilder.DropTable(
                 name: "ArcEmp_DocumentTypes");
-            _ = migrationBuilder.DropTable(
-                name: "SecurityUser");
-            _ = migrationBuilder.DropTable(
-                name: "SystemMenu");
         }
         /// <summary>
         /// This is the model as EF sees it after this step. The next migration is computed against

@@ -52,7 +52,7 @@ namespace DAL.Archive.Repositories
         {
             // Single throws when no document has this code, so editing a missing document fails
             // here rather than inserting one.
-            var q = _context.ProjectDocuments.Include(x => x.Audit).Single(c => c.ProjectDocumentCode == entity.ProjectDocumentCode);
+            var q = _context.ProjectDocuments.Include(x => x.Audit).Include(x => x.ProjectDocumentFiles).Single(c => c.ProjectDocumentCode == entity.ProjectDocumentCode);
 
             //مواردی که نباید ادیت بشند
             entity.Audit.CreationDate = q.Audit.CreationDate;
@@ -66,8 +66,8 @@ namespace DAL.Archive.Repositories
 
             //وضعیت مسئولیت را باز نویسی میکنیم
             _context.Entry(q.Audit).CurrentValues.SetValues(entity.Audit);
-            // The query above does not include ProjectDocumentFiles, so this list may be empty or
-            // unloaded; without it, old files may stay in place.
+            // The stored files, loaded by the query above, are removed before the incoming ones
+            // are added.
             if (q.ProjectDocumentFiles != null && q.ProjectDocumentFiles.Count() > 0)
             {
                 _context.ProjectDocumentFiles.RemoveRange(q.ProjectDocumentFiles);

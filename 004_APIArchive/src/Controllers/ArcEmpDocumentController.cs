@@ -63,6 +63,7 @@ namespace API.Archive.Controllers {
             }
         }
 
+        [DALTATOAuthorizationAction]
         [HttpGet()]
         [Route("GetForEmployeeProfile")]
         public async Task<IActionResult> GetForEmployeeProfile(int employeeCode, int documentTypeCode, int clientCode, int branchId, bool showDocumentNotAvailable) {
@@ -119,6 +120,7 @@ namespace API.Archive.Controllers {
             }
         }
 
+        [DALTATOAuthorizationAction]
         [HttpPost]
         [Route("PostList")]
         public async Task<IActionResult> PostList([FromBody] List<ArcEmpDocumentDto> value) {

@@ -39,7 +39,7 @@ namespace API.Archive.Controllers {
             }
         }
 
-        [DALTATOPermissionAction((int)ArcPrivilegeDataEntry.ProjectDocumentShow)]
+        [DALTATOPermissionAction((int)ArcPrivilegeDataEntry.ProjectDocumentEdit)]
         [HttpPut]
         public async Task<IActionResult> Put(ProjectDocumentDto value) {
             value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
@@ -105,6 +105,7 @@ namespace API.Archive.Controllers {
             }
         }
 
+        [DALTATOPermissionAction((int)ArcPrivilegeDataEntry.ProjectDocumentShow)]
         [HttpGet]
         [Route("GetDetail")]
         public async Task<IActionResult> GetDetail(int id) {
