@@ -56,6 +56,7 @@ namespace Archive.Tests
             Assert.Equal(HttpStatusCode.Forbidden, (await _api.Get($"Category/{code}", privileges: new[] { Permissions.ArcCategoryAdd })).Status);
             Assert.Equal(HttpStatusCode.Unauthorized, (await _api.Post("ArcEmpRequest/GetArcEmpRequest", new { }, user: 0)).Status);
             Assert.Equal(HttpStatusCode.Unauthorized, (await _api.Post("ArcEmpDocument/PostList", new object[0], user: 0)).Status);
+            Assert.Equal(HttpStatusCode.Unauthorized, (await _api.Post("ProjectDocument/AddRequestProjectDocument?projectDocumentCode=1", null, user: 0)).Status);
             Assert.Equal(HttpStatusCode.Unauthorized, (await _api.Get("ArcEmpDocument/GetForEmployeeProfile?employeeCode=2", user: 0)).Status);
             Assert.Equal(HttpStatusCode.Forbidden, (await _api.Call(HttpMethod.Put, "ProjectDocument", new { }, privileges: new[] { (int)ArchivePrivileges.ProjectDocumentView })).Status);
             Assert.Equal(HttpStatusCode.Forbidden, (await _api.Get("ProjectDocument/GetDetail?id=1", privileges: new[] { Permissions.ArcCategoryAdd })).Status);

@@ -188,6 +188,7 @@ namespace API.Archive.Controllers {
             }
         }
 
+        [DALTATOAuthorizationAction]
         [HttpPost]
         [Route("AddRequestProjectDocument")]
         public async Task<IActionResult> AddRequestProjectDocument(int projectDocumentCode) {
