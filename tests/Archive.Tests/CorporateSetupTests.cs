@@ -110,6 +110,10 @@ namespace Archive.Tests
             (await _api.Delete($"PrivaLorDocumentType/RemoveDocumentTypePrivilegeGroup?id={documentTypeGroup}")).Ok();
             Assert.Empty((await _api.Get($"PrivaLorDocumentType/GetDocumentTypePrivilegeGroup?entityCode={project}")).Ok().Items);
             Assert.Equal(2, (await _api.Get($"Project/GetProjectPrivilegeGroup?entityCode={project}")).Ok().Items.Count);
+            (await _api.Delete($"Project/RemoveProjectPrivilegeGroup?id={narrowed}")).Ok();
+            Assert.Single((await _api.Get($"Project/GetProjectPrivilegeGroup?entityCode={project}")).Ok().Items);
+            foreach (var (action, code) in new[] { ("Modified", documentTypeGroup), ("Deleted", documentTypeGroup), ("Deleted", narrowed) })
+                Assert.NotEqual(0L, _api.Rows("ArchiveLog", $"SELECT COUNT(*) FROM AuditData WHERE TableName = 'PrivilegeGroups' AND Action = '{action}' AND OldValues LIKE '%\"PrivilegeGroupCode\":{code},%'")[0][0]);
         }
 
         [Fact]
