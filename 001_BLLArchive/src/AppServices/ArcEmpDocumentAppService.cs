@@ -66,10 +66,10 @@ namespace BLL.Archive.AppServices
 
         public DALTATO.ExtensionMethods.Paging.PagingResult<ArcEmpDocumentGridDto> GetAllEmpDocument(ArcEmpDocumentSearch search)
         {
-            var search2 = _mapper.Map<DAL.Archive.Models.EmpDocumentSearchModel>(search);
+            var searchModel = _mapper.Map<DAL.Archive.Models.EmpDocumentSearchModel>(search);
             // The projection runs before paging, and the name language follows the request header
             // flag.
-            return _unitOfWork.ArcEmpDocumentRepo.GetAllEmpDocument(search2).Select(p => new ArcEmpDocumentGridDto
+            return _unitOfWork.ArcEmpDocumentRepo.GetAllEmpDocument(searchModel).Select(p => new ArcEmpDocumentGridDto
             {
                 DocumentTypeCode = p.DocumentTypeCode,
                 DocumentTypeName = SharedKernel.Archive.HeaderDataProperties.IsArabicLanguage ? p.DocumentType.Arabic_Name : p.DocumentType.Name,

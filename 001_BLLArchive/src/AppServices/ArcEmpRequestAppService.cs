@@ -28,8 +28,8 @@ namespace BLL.Archive.AppServices
 
         public async Task<DALTATO.ExtensionMethods.Paging.PagingResult<ArcEmpRequestDto>> GetAllEmpRequest(ArcEmpRequestSearch search)
         {
-            var search2 = _mapper.Map<DAL.Archive.Models.EmpRequestSearchModel>(search);
-            var entity = await _unitOfWork.ArcEmpDocumentRepo.GetPaginatedArchiveRequestsAsync(search2);
+            var searchModel = _mapper.Map<DAL.Archive.Models.EmpRequestSearchModel>(search);
+            var entity = await _unitOfWork.ArcEmpDocumentRepo.GetPaginatedArchiveRequestsAsync(searchModel);
 
             // An empty page is raised as NotExistException rather than returned as an empty
             // result.

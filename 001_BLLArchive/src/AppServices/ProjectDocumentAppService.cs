@@ -22,7 +22,7 @@ namespace BLL.Archive.AppServices
     {
         public LogData LogData { get; set; }
         private const string codeFormat = "0000000";
-        private const string archiveEmployeeDirectory = "ProjectDocument";
+        private const string projectDocumentDirectory = "ProjectDocument";
         private bool _isAzure;
         private readonly IMapper _mapper;
         private readonly IUnitOfWork _unitOfWork;
@@ -193,10 +193,9 @@ namespace BLL.Archive.AppServices
         }
         public void SaveProjectDocumentFiles(ProjectDocumentDto model)
         {
-            LocalStorageManagement _ = new LocalStorageManagement(archiveEmployeeDirectory);
             string BranchPrivaLorFolder = ApplicationContext.AppConfiguration.BranchPrivaLorFolder ?? "";
-            var _localStorageManagement = new LocalStorageManagement();
-            string destinationPath = BranchPrivaLorFolder + "/ProjectDocument/" + model.ProjectDocumentCode.GetValueOrDefault().ToString(codeFormat);
+            var localStorageManagement = new LocalStorageManagement();
+            string destinationPath = BranchPrivaLorFolder + "/" + projectDocumentDirectory + "/" + model.ProjectDocumentCode.GetValueOrDefault().ToString(codeFormat);
             var projectDocumentFiles = model.ProjectDocumentFiles;
             if (projectDocumentFiles == null) return;
             projectDocumentFiles.ToList().ForEach(p =>
@@ -204,14 +203,14 @@ namespace BLL.Archive.AppServices
                 if (p.Content != null)
                 {
                     var fileName = Path.GetFileNameWithoutExtension(p.FileName);
-                    _localStorageManagement.SaveFile(destinationPath, p.Content, fileName);
+                    localStorageManagement.SaveFile(destinationPath, p.Content, fileName);
                 }
             });
         }
         private void DeleteFolderCode(int projectDocumentCode)
         {
             string BranchPrivaLorFolder = ApplicationContext.AppConfiguration.BranchPrivaLorFolder ?? "";
-            var destinationPath = BranchPrivaLorFolder + "/ProjectDocument/" + projectDocumentCode.ToString(codeFormat);
+            var destinationPath = BranchPrivaLorFolder + "/" + projectDocumentDirectory + "/" + projectDocumentCode.ToString(codeFormat);
             if (Directory.Exists(destinationPath))
             {
                 Directory.Delete(destinationPath, true);
@@ -294,7 +293,7 @@ namespace BLL.Archive.AppServices
             var userGroup = _unitOfWork.SecurityUserRepo.GetAllQueryable().Where(p => p.SecurityUserCode == actionBy).Select(p => p.SecurityGroupCode).FirstOrDefault();
             return _unitOfWork.PrivilegeGroupRepo
                 .GetAllQueryable()
-                .Where(p => p.PrivilegeRelatedCode == 1)
+                .Where(p => p.PrivilegeRelatedCode == PrivilegeRelatedCodeType.Project)
                 .Where(p => (p.AllUser && p.SecurityGroupCode == userGroup) || (!p.AllUser && p.PrivilegeGroupUserDetails.Any(x => x.UserCode == actionBy)))
                 .Select(p => p.EntityCode).ToList();
 
@@ -304,7 +303,7 @@ namespace BLL.Archive.AppServices
             var userGroup = _unitOfWork.SecurityUserRepo.GetAllQueryable().Where(p => p.SecurityUserCode == actionBy).Select(p => p.SecurityGroupCode).FirstOrDefault();
             return _unitOfWork.PrivilegeGroupRepo
                 .GetAllQueryable()
-                .Where(p => p.PrivilegeRelatedCode == 2)
+                .Where(p => p.PrivilegeRelatedCode == PrivilegeRelatedCodeType.DocumentType)
                 .Where(p => (p.AllUser && p.SecurityGroupCode == userGroup) || (!p.AllUser && p.PrivilegeGroupUserDetails.Any(x => x.UserCode == actionBy)))
                 .Select(p => p.EntityCode).ToList();
 
