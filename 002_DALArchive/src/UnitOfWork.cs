@@ -224,13 +224,13 @@ namespace DAL.Archive
                 if (modifiedEntities.Count == 0) return new List<AuditDataModel>();
 
                 // Get user section connection data ! it is needed to build the logData model.
-                var users = _context.SecurityUsers.SingleOrDefault(p => p.SecurityUserCode == LogData.UserCode);
+                var user = _context.SecurityUsers.SingleOrDefault(p => p.SecurityUserCode == LogData.UserCode);
                 var systemMenu = _context.SystemMenu.SingleOrDefault(p => p.SystemMenuCode == LogData.MenuCode);
 
                 // If the user or menu code is not found, this throws and the catch below returns
                 // an empty list, so the save goes unaudited.
-                LogData.UserDescription = users.Name;
-                LogData.UserDescriptionAr = users.Arabic_Name;
+                LogData.UserDescription = user.Name;
+                LogData.UserDescriptionAr = user.Arabic_Name;
                 LogData.MenuDescription = systemMenu.Name;
                 LogData.MenuDescriptionAr = systemMenu.Arabic_Name;
 

@@ -88,10 +88,10 @@ namespace DAL.Archive.ApplicationContext
         /// </summary>
         public object GetSqlQueryScalar(string query)
         {
-            using var dtb = Database.GetDbConnection().CreateCommand();
-            dtb.CommandText = query;
+            using var command = Database.GetDbConnection().CreateCommand();
+            command.CommandText = query;
             Database.OpenConnection();
-            try { return dtb.ExecuteScalar(); }
+            try { return command.ExecuteScalar(); }
             finally { Database.CloseConnection(); }
         }
     }

@@ -99,8 +99,7 @@ namespace DAL.Archive.Repositories
             // Visibility set: employees assigned to the user plus the user's own employee; if the
             // user has no employee, GetValueOrDefault adds 0.
             var secUserEmployees = _context.SecurityUserEmployees.Where(p => p.SecurityUserCode == userCoe).Select(p => p.EmployeeCode).ToList();
-            int userEmployeeCode;
-            userEmployeeCode = _context.SecurityUsers.Where(p => p.SecurityUserCode == userCoe).Select(p => p.EmployeeCode).FirstOrDefault().GetValueOrDefault();
+            int userEmployeeCode = _context.SecurityUsers.Where(p => p.SecurityUserCode == userCoe).Select(p => p.EmployeeCode).FirstOrDefault().GetValueOrDefault();
             secUserEmployees.Add(userEmployeeCode);
             // Zero or negative employeeCode or documentTypeCode means no filter on that field; the
             // visibility filter always applies.
@@ -116,8 +115,7 @@ namespace DAL.Archive.Repositories
             // Same visibility set as GetAll: assigned employees plus the user's own employee code,
             // or 0 when absent.
             var secUserEmployees = _context.SecurityUserEmployees.Where(p => p.SecurityUserCode == search.UserCoe).Select(p => p.EmployeeCode).ToList();
-            int userEmployeeCode;
-            userEmployeeCode = _context.SecurityUsers.Where(p => p.SecurityUserCode == search.UserCoe).Select(p => p.EmployeeCode).FirstOrDefault().GetValueOrDefault();
+            int userEmployeeCode = _context.SecurityUsers.Where(p => p.SecurityUserCode == search.UserCoe).Select(p => p.EmployeeCode).FirstOrDefault().GetValueOrDefault();
             secUserEmployees.Add(userEmployeeCode);
             var queryableEntities = _context.Documents.Include(p => p.DocumentType)
                 .Include(p => p.Employee)
