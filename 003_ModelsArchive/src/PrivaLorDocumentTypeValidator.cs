@@ -13,9 +13,9 @@ namespace Models.Archive
         {
             // Length(0, 150) sets only an upper bound here, since NotEmpty already rejects an
             // empty name.
-            RuleFor(x => x.Name).NotNull().NotEmpty().WithMessage(ArchiveCommonRes.NameRequired).Length(0, 150).WithMessage(ArchiveCommonRes.NameExceededMaxLength);
+            RuleFor(x => x.Name).NotNull().NotEmpty().WithMessage(ArchiveCommonRes.NameRequired).Length(0, PropertiesLengthFields.Length150).WithMessage(ArchiveCommonRes.NameExceededMaxLength);
 
-            RuleFor(x => x.Arabic_Name).NotNull().NotEmpty().WithMessage(ArchiveCommonRes.Arabic_NameRequired).Length(0, 150).WithMessage(ArchiveCommonRes.Arabic_NameExceededMaxLength);
+            RuleFor(x => x.Arabic_Name).NotNull().NotEmpty().WithMessage(ArchiveCommonRes.Arabic_NameRequired).Length(0, PropertiesLengthFields.Length150).WithMessage(ArchiveCommonRes.Arabic_NameExceededMaxLength);
      
         }
     }
