@@ -23,7 +23,7 @@ namespace API.Archive.Controllers
             _appService = appService;
         }
 
-        [DALTATOPermissionAction(9077)]
+        [DALTATOPermissionAction((int)ArchivePrivileges.ApproveDocumentView)]
         [HttpPost]
         [Route("GetAllApproveDocumentSearch")]
         public async Task<IActionResult> GetAllApproveDocumentSearch([FromBody] ArchiveCommonSearchDto search)
@@ -39,7 +39,7 @@ namespace API.Archive.Controllers
             }
         }
 
-        [DALTATOPermissionAction(9078)]
+        [DALTATOPermissionAction((int)ArchivePrivileges.ApproveDocumentSave)]
         [HttpPost]
         [Route("SaveApproveRequest")]
         public async Task<IActionResult> SaveApproveRequest(ApproveDocumentDto approveDocument)
@@ -57,7 +57,7 @@ namespace API.Archive.Controllers
             }
         }
 
-        [DALTATOPermissionAction(9077)]
+        [DALTATOPermissionAction((int)ArchivePrivileges.ApproveDocumentView)]
         [HttpGet]
         [Route("GetApproveDocumentCustomData")]
         public async Task<IActionResult> GetApproveDocumentCustomData(int requestDocumentCode)
